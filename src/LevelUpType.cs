@@ -1,0 +1,7 @@
+namespace Assets.Scripts.General
+{
+    public enum LevelUpType
+    {
+        Normal, Pet, VipLevelUp, LevelUpFail
+    }
+}
